@@ -39,9 +39,7 @@ public class CameraController : MonoBehaviour
 		// last one.
 		if (Input.GetButtonDown("Fire")&&(timer>reloadTime))
 		{
-			// The int overload of Random.Range excludes its upper bound, so picks come from
-			// indices 0 to 6.
-			AudioClip sound=audioSources[Random.Range(0,7)];
+			AudioClip sound=audioSources[Random.Range(0,audioSources.Length)];
 			audio.clip=sound;
 			audio.PlayOneShot(sound);
 			RaycastHit hit;

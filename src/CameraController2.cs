@@ -46,7 +46,7 @@ public class CameraController2 : MonoBehaviour
 		// reloadTime.
 		if (Input.GetKey("space")&&(timer>reloadTime))
 		{
-			AudioClip sound=audioSources[Random.Range(0,7)];
+			AudioClip sound=audioSources[Random.Range(0,audioSources.Length)];
 			audio.clip=sound;
 			audio.PlayOneShot(sound);
 			RaycastHit hit;
