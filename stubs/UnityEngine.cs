@@ -57,10 +57,7 @@ namespace UnityEngine
 	public class Camera { }
 	public record struct Rect(float x, float y, float width, float height);
 	public enum ScaleMode { StretchToFill }
-	public static class GUI
-	{
-		public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend, float aspect) => Console.WriteLine($"draws {image.name} at {r.x},{r.y} {r.width}x{r.height}");
-	}
+	public static class GUI { public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend, float aspect) => Console.WriteLine($"draws {image.name} at {r.x},{r.y} {r.width}x{r.height}"); }
 	public static class Screen { public static int width = 1024; public static bool showCursor; }
 	public static class Time { public static float deltaTime = 0.5f; }
 	public static class Random
