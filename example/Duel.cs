@@ -6,7 +6,7 @@ using UnityEngine;
 
 public static class Duel
 {
-	public static GameObject one, two;
+	static GameObject one, two;
 	public static void Main() { Scene(); for (string line; (line = Console.ReadLine()) != null;) Frame(line); }
 	static GameObject Player(string tag, float z, float turn)
 	{
