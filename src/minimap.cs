@@ -15,10 +15,10 @@ public class minimap : MonoBehaviour {
 	void OnGUI(){
 		
 		// Integer division: a 1025-pixel-wide screen gives 512.
-		float columns = Screen.width/2;
+		float halfWidth = Screen.width/2;
 		// Both maps are fixed at 200 by 200 pixels whatever the screen size.
 		GUI.DrawTexture(new Rect(0, 0, 200, 200), aTexture, ScaleMode.StretchToFill, true, 10.0F);
 
-		GUI.DrawTexture(new Rect(columns, 0, 200, 200), aTexture, ScaleMode.StretchToFill, true, 10.0F);
+		GUI.DrawTexture(new Rect(halfWidth, 0, 200, 200), aTexture, ScaleMode.StretchToFill, true, 10.0F);
 	}
 }
